@@ -1,0 +1,52 @@
+using System;
+
+using Newtonsoft.Json;
+namespace CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.GetAccountStatement.V2
+{
+    /// <summary>
+    /// Request for an account statement covering the time range from startTime to endTime.
+    /// </summary>
+    public class GetAccountStatementRequest : ServiceLayer.V2.GenericRequest
+    {
+        /// <summary>
+        /// Gets or sets the session token belonging to the user whose account will be updated.
+        /// </summary>
+        /// <remarks>
+        /// Session tokens have a maximum inactive lifetime. They cease to be valid after this time. For details, see
+        /// the description of the EstablishSession operation.
+        /// Session tokens can be voided by the [[RevokeSession]] operation.
+        /// </remarks>
+        public string sessionToken { get; set; }
+        /// <summary>
+        /// Gets or sets the internet protocol (IP) address of the punter in IPv4 format.
+        /// </summary>
+        /// <remarks>
+        /// You are allowed to specify an empty string for this property instead, but the Betdaq servers will be missing
+        /// useful diagnostic information for any problems that may subsequently arise. For sportsbook partners this
+        /// field is optional as on some platforms punter data may not be readily available.
+        /// </remarks>
+        /// <mandatory>
+        /// Optional (highly recommended) for all partners except sportsbook partners.
+        /// </mandatory>
+        public string punterIPAddress { get; set; }
+        /// <summary>
+        /// startTime and endTime are non-nullable, so unset values go out as DateTime.MinValue.
+        /// </summary>
+        public DateTime startTime { get; set; }
+        public DateTime endTime { get; set; }
+        /// <summary>
+        /// Optional posting type filters which narrow the returned selection to only the transactions or postings of the specified posting types specified.
+        /// To specify no filter send either a non-existent element/attribute or an empty element/attribute with no value.
+        /// </summary>
+        public int[] postingTypes { get; set; }
+        /// <summary>
+        /// Value sent as given; no language default is applied here.
+        /// </summary>
+        public string language { get; set; }
+        /// <summary>
+        /// Excluded from JSON, so it is never sent to the service.
+        /// </summary>
+        [JsonIgnore]
+        public string arbitrarySessionInformation { get; set; }
+    }
+}
