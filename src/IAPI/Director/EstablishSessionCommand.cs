@@ -23,8 +23,7 @@ namespace IAPI.Director
         }
 
         /// <summary>
-        /// Currency is set only through this setter; Session.CreateToken never calls it, so
-        /// SessionRequest.Currency is not sent.
+        /// Session.CreateToken hands SessionRequest.Currency on through this setter.
         /// </summary>
         public EstablishSessionCommand SetCurrency( string currency )
         {
@@ -224,7 +223,8 @@ namespace IAPI.Director
                             cmd.SetLanguage(request.Language)
                                 .SetPartnerUsername(request.Username)
                                 .SetPartnerUserClearTextPassword(request.Password)
-                                .SetClientId(request.ClientIdentifier);
+                                .SetClientId(request.ClientIdentifier)
+                                .SetCurrency(request.Currency);
 
                             // The partner id is sent only when given; otherwise the request keeps
                             // its default of zero.
@@ -262,7 +262,7 @@ namespace IAPI.Director
             public sealed class SessionRequest
             {
                 /// <summary>
-                /// Only IapiUrl, Username, Language, Password, ClientIdentifier,
+                /// Only IapiUrl, Username, Language, Currency, Password, ClientIdentifier,
                 /// IntegrationPartnerId and RefreshRequired are read by CreateToken.
                 /// </summary>
                 public string IapiUrl { get; set; }

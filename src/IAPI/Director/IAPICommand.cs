@@ -41,6 +41,7 @@ namespace IAPI.Director
         {
             Version = version;
             Url = url;
+            ApiName = apiName;
             header = new RequestHeader
             {
                 version = Version,

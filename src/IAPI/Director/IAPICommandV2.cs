@@ -1,5 +1,6 @@
 namespace IAPI.Director
 {
+    using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer;
     using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.V2;
 
     /// <summary>

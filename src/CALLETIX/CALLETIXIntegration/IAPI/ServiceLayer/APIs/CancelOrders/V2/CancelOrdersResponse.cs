@@ -1,4 +1,3 @@
-using CALLETIX.Common.Currency;
 
 namespace CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.CancelOrders.V2
 {

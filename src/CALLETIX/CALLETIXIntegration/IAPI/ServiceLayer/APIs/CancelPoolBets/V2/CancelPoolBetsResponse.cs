@@ -1,6 +1,5 @@
 using System;
 
-using CALLETIX.Common.Currency;
 
 namespace CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.CancelPoolBets.V2
 {

@@ -1,6 +1,5 @@
 using Betdaq.Api;
 
-using CALLETIX.Common.Currency;
 
 namespace CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.GetBalance.V2
 {

@@ -1,5 +1,4 @@
 using System;
-using CALLETIX.Common.Currency;
 
 namespace CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.GetBetDetails.V2
 {

@@ -1,7 +1,6 @@
 using System;
 using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.V2;
 using System.Runtime.Serialization.Json;
-using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.JsonService;
 using System.Web.Script.Serialization;
 
 namespace CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.RequestMultipleBetQuotation.V2

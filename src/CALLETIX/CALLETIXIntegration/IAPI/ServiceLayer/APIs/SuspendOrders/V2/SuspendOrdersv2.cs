@@ -1,7 +1,6 @@
 using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.V2;
 using System.Runtime.Serialization.Json;
 using System.Web.Script.Serialization;
-using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.JsonService;
 
 namespace CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.SuspendOrders.V2
 {

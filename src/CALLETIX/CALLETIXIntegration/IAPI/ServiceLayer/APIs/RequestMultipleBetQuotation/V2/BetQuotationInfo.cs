@@ -5,7 +5,7 @@ namespace CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.RequestMultipleBet
     /// <summary>
     /// A multiple for quoting: its selections plus the prices on offer for it.
     /// </summary>
-    public class MultipleBetRequestItem
+    public class BetQuotationInfo
     {
         public MultipleQuotationSelectionInfo[] selections { get; set; }
         public Offer[] prices { get; set; }
