@@ -1,5 +1,7 @@
 namespace Tests
 {
+    using CALLETIX.AutomatedTesting.Framework.Director.IAPICommands.V2;
+    using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer;
     using IAPI.Director;
     using IapiServer;
     using System;
@@ -39,12 +41,31 @@ namespace Tests
         /// <summary>
         /// A new punter's session token.
         /// </summary>
-        public string Login(string currency = "GBP")
+        public string Login(string currency = "GBP", string username = null)
         {
             using (var command = new EstablishSessionCommand(Url))
             {
-                command.SetPartnerUsername(NewUsername()).SetPartnerUserClearTextPassword("secret").SetCurrency(currency).Execute();
+                command.SetPartnerUsername(username ?? NewUsername()).SetPartnerUserClearTextPassword("secret").SetCurrency(currency).Execute();
                 return command.Response.sessionToken;
+            }
+        }
+
+        public void Lodge(string token, decimal amount)
+        {
+            using (var command = new LodgeFundsCommandV2(Url))
+            {
+                command.SetSessionToken(token).Request.amount = new MoneyAmount { amount = amount, currency = "GBP" };
+                command.Execute();
+            }
+        }
+
+        public decimal Balance(string token)
+        {
+            using (var command = new GetBalanceCommandV2(Url))
+            {
+                command.Request.sessionToken = token;
+                command.Execute();
+                return command.Response.availableBalance.amount;
             }
         }
 

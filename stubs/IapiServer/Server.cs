@@ -48,6 +48,7 @@ namespace IapiServer
                 catalogue = JsonConvert.DeserializeObject<Catalogue>(reader.ReadToEnd(), json);
             }
             Session();
+            Account();
         }
 
         public static void Main(string[] args)

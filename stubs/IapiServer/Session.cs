@@ -2,13 +2,12 @@ namespace IapiServer
 {
     using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.EstablishSession.V2;
     using System;
-    using System.Collections.Generic;
 
     /// <summary>
     /// A punter is made at the first login under a username, with the password and currency given
     /// then; later logins must give the same password.
     /// </summary>
-    public sealed class Punter
+    public sealed partial class Punter
     {
         public string Username, Password, Currency;
     }
