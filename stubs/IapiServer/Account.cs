@@ -80,11 +80,11 @@ namespace IapiServer
         }
 
         /// <summary>
-        /// What the punter's money would be with no open orders or bets holding any of it.
+        /// The punter's money less what open orders hold.
         /// </summary>
         private decimal Available(Punter punter)
         {
-            return punter.Ledger.Sum(e => e.Amount);
+            return punter.Ledger.Sum(e => e.Amount) - punter.Orders.Where(o => o.IsOpen).Sum(o => o.unmatchedStake.amount);
         }
 
         /// <summary>

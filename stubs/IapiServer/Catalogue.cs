@@ -1,6 +1,8 @@
 namespace IapiServer
 {
     using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer;
+    using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.GetExchangePrices.V2;
+    using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.ListExchangeMarkets.V2;
 
     /// <summary>
     /// What the exchange owns, read from catalogue.json.
@@ -8,5 +10,8 @@ namespace IapiServer
     public sealed class Catalogue
     {
         public TaggedValue[] genericTaggedValues { get; set; }
+        public EventClassifier[] eventClassifiers { get; set; }
+        public ExchangePriceInfo[] markets { get; set; }
+        public decimal[] oddsLadder { get; set; }
     }
 }

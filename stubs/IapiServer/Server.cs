@@ -49,6 +49,7 @@ namespace IapiServer
             }
             Session();
             Account();
+            Exchange();
         }
 
         public static void Main(string[] args)
@@ -117,6 +118,15 @@ namespace IapiServer
         private static GenericResponse Refuse(int code)
         {
             return new GenericResponse { returnCode = (ReturnCode)code };
+        }
+
+        /// <summary>
+        /// Copies the members that the two types name alike; a copy of the catalogue's own objects
+        /// can be trimmed without changing them.
+        /// </summary>
+        private static T View<T>(object source)
+        {
+            return JObject.FromObject(source, JsonSerializer.Create(json)).ToObject<T>(JsonSerializer.Create(json));
         }
 
         private long NextId()
