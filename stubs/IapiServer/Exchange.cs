@@ -133,8 +133,10 @@ namespace IapiServer
             });
             On<ListPunterReservationsRequest>("ListPunterReservations", (request, punter) => new ListPunterReservationsResponse
             {
-                reservations = punter.Orders.Where(o => o.IsOpen).GroupBy(o => o.marketId)
-                    .Select(g => new PunterReservation { reservationType = 1, marketId = g.Key, marketName = g.First().marketName, amount = punter.Money(g.Sum(o => o.unmatchedStake.amount)) })
+                reservations = punter.Orders.Where(o => o.IsOpen).Select(o => new PunterReservation { reservationType = 1, marketId = o.marketId, marketName = o.marketName, amount = o.unmatchedStake })
+                    .Concat(punter.Bets.Select(b => new PunterReservation { reservationType = 2, marketId = b.marketId, marketName = b.marketName, amount = b.punterGrossAmountPlaced }))
+                    .GroupBy(r => new { r.reservationType, r.marketId })
+                    .Select(g => new PunterReservation { reservationType = g.Key.reservationType, marketId = g.Key.marketId, marketName = g.First().marketName, amount = punter.Money(g.Sum(r => r.amount.amount)) })
                     .ToArray()
             });
         }
@@ -144,7 +146,7 @@ namespace IapiServer
         /// </summary>
         private PlaceOrdersResponseOrder Place(Punter punter, PlaceOrdersRequestOrderInfo info)
         {
-            ExchangePriceInfo market = catalogue.markets.FirstOrDefault(m => m.selections.Any(s => s.selectionId == info.selectionId));
+            ExchangePriceInfo market = MarketOf(info.selectionId);
             int code = market == null ? UnknownId
                 : info.requestedForSideStake == null || info.requestedForSideStake.amount <= 0 || info.requestedForSidePrice <= 1 ? InvalidInput
                 : info.requestedForSideStake.amount > Available(punter) ? FundsTooLow : 0;

@@ -50,6 +50,7 @@ namespace IapiServer
             Session();
             Account();
             Exchange();
+            Bets();
         }
 
         public static void Main(string[] args)
