@@ -16,13 +16,6 @@ namespace Tests
             this.standIn = standIn;
         }
 
-        private string FundedLogin()
-        {
-            string token = standIn.Login();
-            standIn.Lodge(token, 50m);
-            return token;
-        }
-
         private PlaceBetCommand PlaceBet(string token, long selectionId, decimal stake)
         {
             var command = new PlaceBetCommand(standIn.Url);
@@ -60,7 +53,7 @@ namespace Tests
         [Fact]
         public void APlacedBetsStakeIsDebitedFromTheBalance()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(50m);
             using (var command = PlaceBet(token, Arsenal, 10m))
             {
                 Assert.Equal(ReturnCode.Success, command.ReturnCode);
@@ -73,7 +66,7 @@ namespace Tests
         [Fact]
         public void GetBetDetailsNeedsTheRightVerificationNumber()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(50m);
             var placed = PlaceBet(token, Arsenal, 10m).Response;
             using (var command = new GetBetDetailsCommand(standIn.Url))
             {
@@ -94,7 +87,7 @@ namespace Tests
         [Fact]
         public void ListCurrentBetsGivesThePuntersBetsOnTheMarket()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(50m);
             long onMatchOdds = PlaceBet(token, Arsenal, 5m).Response.localBetId;
             PlaceBet(token, PlayerA, 5m);
             using (var command = new ListCurrentBetsCommand(standIn.Url))
@@ -119,7 +112,7 @@ namespace Tests
         [Fact]
         public void MultiplesPlacedOnAQuotationsSelectionsArePricedFromThemAndListed()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(50m);
             var quotation = Quote(token, new[] { Arsenal, PlayerA }, 2).Single();
             long[] ids = PlaceMultiples(token, quotation, 5m);
 
@@ -137,7 +130,7 @@ namespace Tests
         [Fact]
         public void GetMultipleBetDetailsGivesThePlacedMultiple()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(50m);
             long id = PlaceMultiples(token, Quote(token, new[] { Arsenal, PlayerB }, 2).Single(), 4m)[0];
             using (var command = new GetMultipleBetDetailsCommand(standIn.Url))
             {

@@ -16,13 +16,6 @@ namespace Tests
             this.standIn = standIn;
         }
 
-        private string FundedLogin()
-        {
-            string token = standIn.Login();
-            standIn.Lodge(token, 100m);
-            return token;
-        }
-
         private long PlaceOrder(string token, long selectionId, decimal stake, DateTime expiresAt = default(DateTime))
         {
             using (var command = new PlaceOrdersCommand(standIn.Url))
@@ -75,7 +68,7 @@ namespace Tests
             Assert.Equal(new[] { MatchOdds }, Markets(c => c.SetEventClassifierId(11)));
             Assert.Equal(new[] { MatchOdds, 101L }, Markets(c => c.SetEventClassifierId(11).SetWantPlayMarkets(false)));
 
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(100m);
             var expiry = new DateTime(2027, 1, 9, 12, 0, 0, DateTimeKind.Utc);
             long orderId = PlaceOrder(token, Arsenal, 10m, expiry);
             using (var change = new ChangeOrdersCommand(standIn.Url))
@@ -119,7 +112,7 @@ namespace Tests
         [Fact]
         public void APlacedOrderReservesItsStakeAndACancelGivesItBack()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(100m);
             long orderId = PlaceOrder(token, Arsenal, 10m);
             Assert.NotEqual(0, orderId);
             Assert.Equal(90m, standIn.Balance(token));
@@ -148,7 +141,7 @@ namespace Tests
         [Fact]
         public void GetOrderDetailsGivesTheOrderAsItStands()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(100m);
             long orderId = PlaceOrder(token, Chelsea, 7m);
             using (var command = Details(token, orderId))
             {
@@ -164,7 +157,7 @@ namespace Tests
         [Fact]
         public void ChangeOrdersChangesPriceAndStake()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(100m);
             long orderId = PlaceOrder(token, Arsenal, 10m);
             using (var command = new ChangeOrdersCommand(standIn.Url))
             {
@@ -181,7 +174,7 @@ namespace Tests
         [Fact]
         public void CancelOrdersByMarketCancelsOnlyThatMarketsOrders()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(100m);
             PlaceOrder(token, Arsenal, 10m);
             PlaceOrder(token, Chelsea, 20m);
             long tennis = PlaceOrder(token, PlayerA, 5m);
@@ -198,7 +191,7 @@ namespace Tests
         [Fact]
         public void SuspendedOrdersAreUnsuspended()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(100m);
             long first = PlaceOrder(token, Arsenal, 10m), second = PlaceOrder(token, Chelsea, 10m);
             using (var command = new SuspendOrdersCommand(standIn.Url))
             {
@@ -220,7 +213,7 @@ namespace Tests
         [Fact]
         public void ListBootstrapOrdersGivesTheOrdersAfterTheSequenceNumber()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(100m);
             long first = PlaceOrder(token, Arsenal, 10m), second = PlaceOrder(token, Chelsea, 10m);
             long maximum = ListBootstrapOrdersCommand.GetMaximumPunterSequenceNumber(token, standIn.Url);
             using (var command = new ListBootstrapOrdersCommand(standIn.Url))
@@ -241,7 +234,7 @@ namespace Tests
         [Fact]
         public void ListOrdersChangedSinceGivesOnlyOrdersChangedAfterTheSequenceNumber()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(100m);
             long first = PlaceOrder(token, Arsenal, 10m);
             PlaceOrder(token, Chelsea, 10m);
             long since = ListBootstrapOrdersCommand.GetMaximumPunterSequenceNumber(token, standIn.Url);
@@ -261,7 +254,7 @@ namespace Tests
         [Fact]
         public void ListPunterReservationsGivesWhatOpenOrdersReservePerMarket()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(100m);
             PlaceOrder(token, Arsenal, 10m);
             PlaceOrder(token, Chelsea, 15m);
             PlaceOrder(token, PlayerA, 5m);
@@ -277,7 +270,7 @@ namespace Tests
         [Fact]
         public void AnUnknownOrderIdIsRefused()
         {
-            string token = FundedLogin();
+            string token = standIn.FundedLogin(100m);
             long orderId = PlaceOrder(token, Arsenal, 10m);
             Assert.NotEqual(ReturnCode.Success, Details(token, orderId + 999).ReturnCode);
             using (var command = new CancelOrdersCommand(standIn.Url))

@@ -50,6 +50,16 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A new punter's session token, with the amount lodged.
+        /// </summary>
+        public string FundedLogin(decimal amount)
+        {
+            string token = Login();
+            Lodge(token, amount);
+            return token;
+        }
+
         public void Lodge(string token, decimal amount)
         {
             using (var command = new LodgeFundsCommandV2(Url))

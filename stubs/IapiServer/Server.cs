@@ -51,6 +51,7 @@ namespace IapiServer
             Account();
             Exchange();
             Bets();
+            Racing();
         }
 
         public static void Main(string[] args)
