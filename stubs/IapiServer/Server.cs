@@ -31,6 +31,7 @@ namespace IapiServer
         };
 
         private readonly HttpListener listener = new HttpListener();
+        private Thread loop;
         private readonly Dictionary<string, Func<JObject, Punter, GenericResponse>> apis = new Dictionary<string, Func<JObject, Punter, GenericResponse>>();
         private readonly Dictionary<string, Punter> punters = new Dictionary<string, Punter>();
         private readonly Dictionary<string, Punter> sessions = new Dictionary<string, Punter>();
@@ -67,18 +68,35 @@ namespace IapiServer
         public void Start()
         {
             listener.Start();
-            new Thread(() =>
+            loop = new Thread(() =>
             {
                 while (listener.IsListening)
                 {
-                    try { Answer(listener.GetContext()); } catch (HttpListenerException) { } catch (ObjectDisposedException) { }
+                    HttpListenerContext context;
+                    try { context = listener.GetContext(); } catch (HttpListenerException) { continue; } catch (ObjectDisposedException) { continue; }
+                    try
+                    {
+                        Answer(context);
+                    }
+                    catch (Exception)
+                    {
+                        // A body that is not a request form with JSON of the API's request type.
+                        context.Response.StatusCode = 400;
+                        context.Response.Close();
+                    }
                 }
-            }) { IsBackground = true }.Start();
+            }) { IsBackground = true };
+            loop.Start();
         }
 
         public void Dispose()
         {
+            listener.Stop();
             listener.Close();
+            if (loop != null)
+            {
+                loop.Join();
+            }
         }
 
         /// <summary>
