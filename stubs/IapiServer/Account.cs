@@ -1,3 +1,4 @@
+// Part of the stand-in for the exchange's iAPI server (see Server.cs): the account handlers.
 namespace IapiServer
 {
     using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer;

@@ -1,3 +1,4 @@
+// Part of the stand-in for the exchange's iAPI server (see Server.cs): the shape of catalogue.json.
 namespace IapiServer
 {
     using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer;

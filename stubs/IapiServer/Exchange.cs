@@ -1,3 +1,4 @@
+// Part of the stand-in for the exchange's iAPI server (see Server.cs): the exchange markets and orders handlers.
 namespace IapiServer
 {
     using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer;

@@ -1,3 +1,4 @@
+// Part of the stand-in for the exchange's iAPI server (see Server.cs): the EstablishSession handler and the punters it makes.
 namespace IapiServer
 {
     using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.EstablishSession.V2;
