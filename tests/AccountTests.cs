@@ -138,17 +138,12 @@ namespace Tests
                 command.Request.endTime2 = DateTime.UtcNow.AddMinutes(1);
                 command.Execute();
 
-                AssertAmount(command.Response.depositsPeriod1, 10m);
-                AssertAmount(command.Response.closingBalancePeriod1, 10m);
-                AssertAmount(command.Response.openingBalancePeriod2, 10m);
-                AssertAmount(command.Response.depositsPeriod2, 5m);
-                AssertAmount(command.Response.closingBalancePeriod2, 15m);
+                Assert.Equal(10m, command.Response.depositsPeriod1.amount);
+                Assert.Equal(10m, command.Response.closingBalancePeriod1.amount);
+                Assert.Equal(10m, command.Response.openingBalancePeriod2.amount);
+                Assert.Equal(5m, command.Response.depositsPeriod2.amount);
+                Assert.Equal(15m, command.Response.closingBalancePeriod2.amount);
             }
-        }
-
-        private static void AssertAmount(MoneyAmount figure, decimal expected)
-        {
-            Assert.Equal(expected, figure.amount);
         }
     }
 }

@@ -239,7 +239,7 @@ namespace IapiServer
             var row = new JObject();
             foreach (object part in parts)
             {
-                row.Merge(JObject.FromObject(part, Newtonsoft.Json.JsonSerializer.Create(json)));
+                row.Merge(JObject.FromObject(part, serializer));
             }
             return row;
         }

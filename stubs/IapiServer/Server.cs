@@ -29,6 +29,7 @@ namespace IapiServer
             Converters = { new IsoDateTimeConverter() },
             NullValueHandling = NullValueHandling.Ignore
         };
+        private static readonly JsonSerializer serializer = JsonSerializer.Create(json);
 
         private readonly HttpListener listener = new HttpListener();
         private Thread loop;
@@ -107,7 +108,7 @@ namespace IapiServer
         {
             apis[apiName] = (request, punter) => punter == null && needsPunter
                 ? Refuse(NoSession)
-                : handler(request.ToObject<TRequest>(JsonSerializer.Create(json)), punter);
+                : handler(request.ToObject<TRequest>(serializer), punter);
         }
 
         private void Answer(HttpListenerContext context)
@@ -122,13 +123,9 @@ namespace IapiServer
             }
             string body = new StreamReader(context.Request.InputStream).ReadToEnd();
             JObject request = JObject.Parse(HttpUtility.ParseQueryString(body)["request"]);
-            GenericResponse response;
-            lock (punters)
-            {
-                Punter punter = null;
-                string token = (string)request["sessionToken"];
-                response = token != null && !sessions.TryGetValue(token, out punter) ? Refuse(NoSession) : api(request, punter);
-            }
+            Punter punter = null;
+            string token = (string)request["sessionToken"];
+            GenericResponse response = token != null && !sessions.TryGetValue(token, out punter) ? Refuse(NoSession) : api(request, punter);
             byte[] reply = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(response, json));
             context.Response.ContentType = "application/json";
             context.Response.OutputStream.Write(reply, 0, reply.Length);
@@ -146,7 +143,7 @@ namespace IapiServer
         /// </summary>
         private static T View<T>(object source)
         {
-            return JObject.FromObject(source, JsonSerializer.Create(json)).ToObject<T>(JsonSerializer.Create(json));
+            return JObject.FromObject(source, serializer).ToObject<T>(serializer);
         }
 
         private long NextId()
