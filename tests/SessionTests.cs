@@ -1,11 +1,16 @@
 namespace Tests
 {
     using Betdaq.Api;
+    using CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer;
     using IAPI.Director;
     using System;
+    using System.Globalization;
+    using System.IO;
     using System.Net;
     using System.Text;
+    using System.Threading;
     using System.Threading.Tasks;
+    using System.Xml.Serialization;
     using Xunit;
     using Session = IAPI.Director.EstablishSessionCommand.Session;
 
@@ -79,6 +84,26 @@ namespace Tests
             {
                 command.SetPartnerUsername(username).SetPartnerUserClearTextPassword("secret").Execute();
                 Assert.Equal("EUR", command.Response.currency);
+            }
+        }
+
+        [Fact]
+        public void ASessionTokensIssueTimeReadsBackUnderAMonthFirstCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var issuedAt = new DateTime(2024, 4, 3, 14, 5, 9, 7);
+                var serializer = new XmlSerializer(typeof(SessionToken));
+                var text = new StringWriter();
+                serializer.Serialize(text, new SessionToken { issuedAt = issuedAt });
+
+                Assert.Equal(issuedAt, ((SessionToken)serializer.Deserialize(new StringReader(text.ToString()))).issuedAt);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 

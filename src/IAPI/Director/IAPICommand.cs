@@ -65,21 +65,34 @@ namespace IAPI.Director
             wrWebRequest.Method = "POST";
             wrWebRequest.ContentType = "application/x-www-form-urlencoded";
             Stream rqStream = wrWebRequest.GetRequestStream();
-            StreamWriter stwrWriter = new StreamWriter(rqStream);
-            stwrWriter.Write(preparedRequest);
             // Closing the writer ends the request body, and it must happen before GetResponse
-            // sends the request.
-            stwrWriter.Close();
+            // sends the request. It is closed even when writing throws.
+            using (StreamWriter stwrWriter = new StreamWriter(rqStream))
+            {
+                stwrWriter.Write(preparedRequest);
+            }
 
-            WebResponse wrWebResponse = wrWebRequest.GetResponse();
-            Stream wrResposeStream = wrWebResponse.GetResponseStream();
-            StreamReader strReader = new StreamReader(wrResposeStream);
+            try
+            {
+                using (WebResponse wrWebResponse = wrWebRequest.GetResponse())
+                using (Stream wrResposeStream = wrWebResponse.GetResponseStream())
+                using (StreamReader strReader = new StreamReader(wrResposeStream))
+                {
+                    string response = strReader.ReadToEnd();
 
-            string response = strReader.ReadToEnd();
-
-            wrWebResponse.Close();
-
-            return response;
+                    return response;
+                }
+            }
+            catch (WebException e)
+            {
+                // An error status carries its reply in the exception; closing it frees the
+                // connection for later calls.
+                if (e.Response != null)
+                {
+                    e.Response.Close();
+                }
+                throw;
+            }
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Serialization;
 
@@ -82,14 +83,13 @@ namespace CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer
             {
                 // Day-first with milliseconds, e.g. 3 March 2024 14:05:09.007 becomes "03/03/2024
                 // 14:05:09.007".
-                return issuedAt.ToString("dd/MM/yyyy HH:mm:ss.fff");
+                return issuedAt.ToString("dd/MM/yyyy HH:mm:ss.fff", CultureInfo.InvariantCulture);
             }
             set
             {
-                // Parsed with the current culture, so the day-first text written above reads back
-                // correctly only under a day-first culture; an unparsable value throws
-                // FormatException.
-                issuedAt = DateTime.Parse(value);
+                // Parsed in the same day-first form, whatever the current culture; any other text
+                // throws FormatException.
+                issuedAt = DateTime.ParseExact(value, "dd/MM/yyyy HH:mm:ss.fff", CultureInfo.InvariantCulture);
             }
         }
 

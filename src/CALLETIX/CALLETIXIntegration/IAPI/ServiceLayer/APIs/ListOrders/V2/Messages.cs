@@ -142,9 +142,7 @@ namespace CALLETIX.CALLETIXIntegration.IAPI.ServiceLayer.APIs.ListOrders.V2
             }
         }
 
-        /// <summary>
-        /// Has no JsonIgnore, so unlike the other Specified flags it is written into the JSON body.
-        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
         public bool settledToFilterSpecified { get; set; }
         public bool orderById { get; set; }
         /// <summary>
