@@ -74,10 +74,12 @@ namespace IAPI.Director
 
             try
             {
+                // Closing the response closes its stream, and so the reader's.
                 using (WebResponse wrWebResponse = wrWebRequest.GetResponse())
-                using (Stream wrResposeStream = wrWebResponse.GetResponseStream())
-                using (StreamReader strReader = new StreamReader(wrResposeStream))
                 {
+                    Stream wrResposeStream = wrWebResponse.GetResponseStream();
+                    StreamReader strReader = new StreamReader(wrResposeStream);
+
                     string response = strReader.ReadToEnd();
 
                     return response;
