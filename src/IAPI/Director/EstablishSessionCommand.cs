@@ -240,8 +240,8 @@ namespace IAPI.Director
                             Session newSession = new Session(cmd.Response.sessionToken);
                             // The update lambda ignores the old entry and always stores the new
                             // session, so a refresh replaces the cached token.
-                            Session addEntry = _instanceList.AddOrUpdate(request.Username, newSession,
-                                                        (o, n) => n = newSession);
+                            _instanceList.AddOrUpdate(request.Username, newSession,
+                                                        (username, oldSession) => newSession);
                         }
                     }
 
