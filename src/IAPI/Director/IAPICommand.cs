@@ -80,9 +80,7 @@ namespace IAPI.Director
                     Stream wrResposeStream = wrWebResponse.GetResponseStream();
                     StreamReader strReader = new StreamReader(wrResposeStream);
 
-                    string response = strReader.ReadToEnd();
-
-                    return response;
+                    return strReader.ReadToEnd();
                 }
             }
             catch (WebException e)
@@ -102,8 +100,6 @@ namespace IAPI.Director
         /// </summary>
         private string SerialiseToJSON(Object objectToSerialise, bool postProcess = true)
         {
-            string jsonRequest = String.Empty;
-
             JsonSerializerSettings settings = new JsonSerializerSettings();
             // Below version 2, dates are written in the JavaScript Date constructor form. From
             // version 2 on, they use ISO 8601.
@@ -122,9 +118,7 @@ namespace IAPI.Director
                 settings.NullValueHandling = NullValueHandling.Ignore;
                 settings.MissingMemberHandling = MissingMemberHandling.Ignore;
             }
-            jsonRequest = JsonConvert.SerializeObject(objectToSerialise, Newtonsoft.Json.Formatting.None, settings);
-
-            return jsonRequest;
+            return JsonConvert.SerializeObject(objectToSerialise, Newtonsoft.Json.Formatting.None, settings);
         }
 
         /// <summary>
